@@ -25,7 +25,7 @@ namespace Dalrazo.Modelos
         /// </summary>
         public Email(string p_valor)
         {
-            valor = (p_valor ?? "").ToLower();
+            valor = (p_valor ?? "").ToLowerInvariant();
         }
 
         public override bool Equals(object p_otro)

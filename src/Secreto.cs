@@ -39,7 +39,7 @@ namespace Dalrazo.Modelos
 
         public override int GetHashCode()
         {
-            return valor.GetHashCode();
+            return valor?.GetHashCode() ?? 0;
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace Dalrazo.Modelos
         /// </summary>
         public override string ToString()
         {
-            return valor.ToString();
+            return valor;
         }
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace Dalrazo.Modelos
 
         public int CompareTo(Secreto p_otro)
         {
-            return valor.CompareTo(p_otro.valor);
+            return string.Compare(valor, p_otro.valor);
         }
 
         #endregion IComparable<Secreto>

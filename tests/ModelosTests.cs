@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Xunit;
 
 namespace Dalrazo.Modelos.Tests
@@ -18,6 +19,17 @@ namespace Dalrazo.Modelos.Tests
             Assert.Equal("ana@ejemplo.com", (string)mayusculas);
             Assert.True(new Email("Beto@x.es").CompareTo(mayusculas) > 0);
             Assert.True(new Email((string)null) == new Email(""));
+
+            var cultura = CultureInfo.CurrentCulture;
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("tr-TR");
+                Assert.Equal(new Email("admin@ejemplo.com"), new Email("ADMIN@EJEMPLO.COM"));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = cultura;
+            }
         }
 
         [Theory]
@@ -38,7 +50,12 @@ namespace Dalrazo.Modelos.Tests
         {
             Assert.NotEqual(new Password("Abc"), new Password("abc"));
             Assert.Equal("Abc", (string)(Password)"Abc");
-            Assert.Null((string)new Password((string)null));
+
+            var nulo = new Password((string)null);
+            Assert.Null((string)nulo);
+            Assert.Equal(nulo.GetHashCode(), new Password((string)null).GetHashCode());
+            Assert.Null(nulo.ToString());
+            Assert.True(nulo.CompareTo("a") < 0 && nulo.CompareTo(nulo) == 0);
         }
 
         [Fact]
@@ -46,7 +63,12 @@ namespace Dalrazo.Modelos.Tests
         {
             Assert.NotEqual(new Secreto("Abc"), new Secreto("abc"));
             Assert.Equal("Abc", (string)(Secreto)"Abc");
-            Assert.Null((string)new Secreto((string)null));
+
+            var nulo = new Secreto((string)null);
+            Assert.Null((string)nulo);
+            Assert.Equal(nulo.GetHashCode(), new Secreto((string)null).GetHashCode());
+            Assert.Null(nulo.ToString());
+            Assert.True(nulo.CompareTo("a") < 0 && nulo.CompareTo(nulo) == 0);
         }
 
         #endregion trabajos
