@@ -38,9 +38,9 @@ namespace Dalrazo.Modelos
             {
                 // Must decode with the same flag CreaParaEmail encodes with, or the round trip
                 // breaks.
-                var ids = id.FromBase62(false);
+                var bytes = id.FromBase62(false);
 
-                return new Email(Encoding.UTF8.GetString(ids));
+                return new Email(Encoding.UTF8.GetString(bytes));
             }
         }
 
@@ -48,8 +48,8 @@ namespace Dalrazo.Modelos
         {
             if (p_otro is IdUsuario)
             {
-                var id = (IdUsuario)p_otro;
-                return Equals(id);
+                var idUsuario = (IdUsuario)p_otro;
+                return Equals(idUsuario);
             }
             else
             {
@@ -96,9 +96,9 @@ namespace Dalrazo.Modelos
         {
             if (p_otro is IdUsuario)
             {
-                var id = (IdUsuario)p_otro;
+                var idUsuario = (IdUsuario)p_otro;
 
-                return CompareTo(id);
+                return CompareTo(idUsuario);
             }
             else
             {
@@ -119,9 +119,9 @@ namespace Dalrazo.Modelos
 
         #region conversion
 
-        public static implicit operator IdUsuario(string p_p_id)
+        public static implicit operator IdUsuario(string p_id)
         {
-            return new IdUsuario(p_p_id);
+            return new IdUsuario(p_id);
         }
 
         #endregion conversion
