@@ -28,8 +28,8 @@ namespace Dalrazo.Modelos
         {
             if (p_otro is Secreto)
             {
-                var password = (Secreto)p_otro;
-                return Equals(password);
+                var secreto = (Secreto)p_otro;
+                return Equals(secreto);
             }
             else
             {
@@ -53,21 +53,21 @@ namespace Dalrazo.Modelos
         /// <summary>
         /// Ordinal, case-sensitive match of the stored text, so "Abc" and "abc" differ.
         /// </summary>
-        public static bool operator ==(Secreto p_password1, Secreto p_password2)
+        public static bool operator ==(Secreto p_secreto1, Secreto p_secreto2)
         {
-            return (p_password1.valor == p_password2.valor);
+            return (p_secreto1.valor == p_secreto2.valor);
         }
 
-        public static bool operator !=(Secreto p_password1, Secreto p_password2)
+        public static bool operator !=(Secreto p_secreto1, Secreto p_secreto2)
         {
-            return (p_password1.valor != p_password2.valor);
+            return (p_secreto1.valor != p_secreto2.valor);
         }
 
         #region IEquatable 
 
-        public bool Equals(Secreto p_password)
+        public bool Equals(Secreto p_secreto)
         {
-            return (valor == p_password.valor);
+            return (valor == p_secreto.valor);
         }
 
         #endregion IEquatable 
@@ -81,9 +81,9 @@ namespace Dalrazo.Modelos
         {
             if (p_otro is Secreto)
             {
-                var password = (Secreto)p_otro;
+                var secreto = (Secreto)p_otro;
 
-                return CompareTo(password);
+                return CompareTo(secreto);
             }
             else
             {
@@ -112,9 +112,9 @@ namespace Dalrazo.Modelos
             return new Secreto(p_valor);
         }
 
-        public static implicit operator string(Secreto p_uno)
+        public static implicit operator string(Secreto p_secreto)
         {
-            return p_uno.valor;
+            return p_secreto.valor;
         }
 
         #endregion conversion
