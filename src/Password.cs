@@ -112,9 +112,9 @@ namespace Dalrazo.Modelos
             return new Password(p_valor);
         }
 
-        public static implicit operator string(Password p_uno)
+        public static implicit operator string(Password p_password)
         {
-            return p_uno.valor;
+            return p_password.valor;
         }
 
         #endregion conversion
