@@ -110,9 +110,9 @@ namespace Dalrazo.Modelos
             return new Email(p_valor);
         }
 
-        public static implicit operator string(Email p_valor)
+        public static implicit operator string(Email p_email)
         {
-            return p_valor.valor;
+            return p_email.valor;
         }
 
         #endregion conversion
